@@ -74,9 +74,10 @@ namespace MicroWaveConverter
             // One user wave set on the Micro Waves, a whole wavetable on the 3rd Wave; waves past that are left out
             int nWaves = Math.Min(samples.Length / sampleSize, IsMicroWave ? 61 : 64);
             int cycle = IsMicroWave ? 128 : 256;
+            Interpolator interpolator = new Interpolator();
             float[][] waves = new float[nWaves][];
             for (int i = 0; i < nWaves; ++i)
-                waves[i] = Resample(samples, i * sampleSize, sampleSize, cycle);
+                waves[i] = Resample(interpolator, samples, i * sampleSize, sampleSize, cycle);
 
             try
             {
@@ -166,9 +167,8 @@ namespace MicroWaveConverter
         // to the target's cycle length, through the Catmull-Rom interpolator. The wave is a single cycle,
         // so the samples before its start and past its end wrap around.
         //
-        static float[] Resample(float[] samples, int start, int size, int cycle)
+        static float[] Resample(Interpolator interpolator, float[] samples, int start, int size, int cycle)
         {
-            Interpolator interpolator = new Interpolator();
             float[] wave = new float[cycle];
             int next = -1;                                                                      // Next sample to feed, relative to the wave start
             interpolator.Clear();
