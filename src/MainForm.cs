@@ -101,7 +101,7 @@ namespace MicroWaveConverter
             // Get the number of samples in a wave
             long nSamples;
             if (!long.TryParse(txtWaveSize.Text, out nSamples))                                 // Get the size
-                nSamples = Program.IsMicroWave ? 64 : 256;                                      // On failure set the standard size for this device
+                nSamples = Program.IsMicroWave ? 128 : 256;                                     // On failure set the standard size for this device
 
             // Set the number of waves
             if (NumberOfSamples > 0 && nSamples > 0)
@@ -269,11 +269,11 @@ namespace MicroWaveConverter
         }
 
         //
-        // WAVE SIZE KEYPRESS - filter any non-numbers
+        // WAVE SIZE KEYPRESS - filter any non-numbers, but let control keys such as Backspace through
         //
         private void txtWaveSize_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar >= '0' && e.KeyChar <= '9') 
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || char.IsControl(e.KeyChar)) 
                 e.Handled = false;
             else 
                 e.Handled = true;

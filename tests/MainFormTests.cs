@@ -105,6 +105,15 @@ public class MainFormTests
             Assert.Equal("64", waveSize.Text);
             waveSize.Text = "32";
             Assert.Equal("5", nWaves.Text);
+
+            // The samples-per-wave box takes digits and Backspace, and no letters
+            MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char key in "7\bx")
+            {
+                KeyPressEventArgs press = new KeyPressEventArgs(key);
+                keyPress.Invoke(waveSize, new object[] { press });
+                Assert.Equal(key == 'x', press.Handled);
+            }
         }
     }
 
