@@ -123,11 +123,10 @@ namespace MicroWaveConverter
                 // All other targets - SysEx
                 string ext = (Program.Target == ETarget.ThirdWave ? ".wt" : ".syx");     // Set extension accordingly
 
-                string destFile = name;                                                         // Get base filename
-                string curext = Path.GetExtension(destFile);                                    // Get current extension
+                string curext = Path.GetExtension(name);                                        // Get current extension
                 // With no extension curext is empty and the new one is just appended, for example
                 // "out" becomes "out.syx".
-                txtDestFile.Text = destFile.Substring(0, destFile.Length -                          // Set to new name
+                txtDestFile.Text = name.Substring(0, name.Length -                                  // Set to new name
                        curext.Length) + ext;
             }
 
